@@ -10,6 +10,7 @@ namespace POP3Connector
 {
 public class POP3Socket
 {
+	public enum StreamType { Message, FileStream }
 	#region "Variable declaration"
 	protected delegate void GetMsgEventEventHandler(string vstrMsg);
 	protected System.Net.Sockets.Socket sckSocket;
