@@ -400,7 +400,7 @@ namespace norvoTec
             {
 
                 POP3Connector.POP3Message mim;
-                mim = mailMessage.get_GetEmailBody("text/html");
+                mim = mailMessage["text/html"];
                 foreach (POP3Connector.POP3Message mi in mim.Alternatives)
                 {
                     if (mi.ContentType == "text/html")
@@ -424,7 +424,7 @@ namespace norvoTec
             {
 
                 POP3Connector.POP3Message mim;
-                mim = mailMessage.get_GetEmailBody("text/plain");
+                mim = mailMessage["text/plain"];
                 r = mim.Content;
             }
             catch (Exception e)
