@@ -172,7 +172,8 @@ namespace Microsoft.VisualBasic
                 found.AddRange(Directory.GetFiles(folder, pattern));
                 if ((Attributes & FileAttribute.Directory) != 0) found.AddRange(Directory.GetDirectories(folder, pattern));
             }
-            dirMatches = found.Select(System.IO.Path.GetFileName).ToArray();
+            // The name after the last '\', as on Windows: a path the code joins with '\' is one literal name on Mono.
+            dirMatches = found.Select(System.IO.Path.GetFileName).Select(n => n.Substring(n.LastIndexOf('\\') + 1)).ToArray();
             dirNext = 0;
             return Dir();
         }

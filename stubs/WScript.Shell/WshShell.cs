@@ -1,7 +1,8 @@
 // Stand-in for Windows Script Host's "WScript.Shell" COM object (IWshRuntimeLibrary.WshShell) and the shortcut
 // object its CreateShortcut returns: the members the installer action (004_DespuesDeInstalar) calls.
-// SpecialFolders gives the user's Desktop and Programs folders (folders under the home folder, made if missing);
-// a shortcut's Save writes its link file, a text file with one "Name=value" line per property.
+// SpecialFolders gives the user's Desktop and Programs folders (folders under the home folder: $HOME, else the
+// user profile; made if missing); a shortcut's Save writes its link file, a text file with one "Name=value" line
+// per property.
 namespace IWshRuntimeLibrary
 {
     using System;
@@ -22,7 +23,10 @@ namespace IWshRuntimeLibrary
                 carpeta = "Programs";
             else
                 return "";
-            string ruta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), carpeta);
+            string casa = Environment.GetEnvironmentVariable("HOME");
+            if (string.IsNullOrEmpty(casa))
+                casa = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            string ruta = Path.Combine(casa, carpeta);
             Directory.CreateDirectory(ruta);
             return ruta;
         }
