@@ -291,7 +291,6 @@ namespace MobileBusiness
 				return;
 			}
 
-			ParentForm.SQLite.Close();
 			ParentForm.txtArticulo.Text = lista.FocusedItem.SubItems[1].Text;
 			ParentForm.txtDescrip.Text = lista.FocusedItem.SubItems[0].Text;
 			ParentForm.txtPrecio.Text = this.txtPrecio.Text;
@@ -303,7 +302,6 @@ namespace MobileBusiness
 			if (lista.FocusedItem == null)
 				return;
 
-			DevForm.ParentForm.SQLite.Close();
 			DevForm.txtArticulo.Text = lista.FocusedItem.SubItems[1].Text;
 			DevForm.txtDescrip.Text = lista.FocusedItem.SubItems[0].Text;
 			this.Close();
@@ -314,7 +312,6 @@ namespace MobileBusiness
 			if (lista.FocusedItem == null)
 				return;
 
-			InvForm.ParentForm.SQLite.Close();
 			InvForm.txtArticulo.Text = lista.FocusedItem.SubItems[1].Text;
 			InvForm.txtDescrip.Text = lista.FocusedItem.SubItems[0].Text;
 			this.Close();

@@ -559,6 +559,7 @@ namespace MobileBusiness
 					mycommand.Parameters.Clear();
 					mycommand.Parameters.AddWithValue("@articulo", lista.Items[i].SubItems[1].Text);
 					SQLiteDataReader reader = mycommand.ExecuteReader();
+					reader.Read();
 					calculaPreciosPorVolumen(lista.Items[i].SubItems[1].Text,reader);
 					reader.Close();
 
@@ -639,10 +640,11 @@ namespace MobileBusiness
 						}
 						lista.Items.Add(listitem);
 						SQLiteCommand command2 = SQLite.CreateCommand();
-						command2.CommandText="SELECT articulo, descrip, precio1, precio2, precio3, precio4, precio5, precio6, precio7, precio8, precio9, precio10, c2, c3, c4, c5, c6, c7, c8, c9, c10, valor FROM prods WHERE articulo = @articulo";
-						command2.Parameters.AddWithValue("@articulo", reader.GetValue(0).ToString());
+						command2.CommandText="SELECT articulo, descrip, precio1, precio2, precio3, precio4, precio5, precio6, precio7, precio8, precio9, precio10, c2, c3, c4, c5, c6, c7, c8, c9, c10, valor, donativo FROM prods WHERE articulo = @articulo";
+						command2.Parameters.AddWithValue("@articulo", reader.GetValue(1).ToString());
 						SQLiteDataReader reader2 = command2.ExecuteReader();
-						calculaPreciosPorVolumen(reader.GetValue(0).ToString(),reader2);
+						reader2.Read();
+						calculaPreciosPorVolumen(reader.GetValue(1).ToString(),reader2);
 						reader2.Close();
 					}
 					reader.Close();
@@ -1567,9 +1569,9 @@ namespace MobileBusiness
 					cantidad=reader.GetDecimal(1);
 					total+=(precio*cantidad);
 				}
-				MessageBox.Show("Pedidos totales por: " + total.ToString("$##,##0.00"));
 				reader.Close();
 				SQLite.Close();
+				MessageBox.Show("Pedidos totales por: " + total.ToString("$##,##0.00"));
 			}
 			finally
 			{

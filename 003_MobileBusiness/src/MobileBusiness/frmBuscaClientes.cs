@@ -118,7 +118,6 @@ namespace MobileBusiness
 
             if (provieneDePedidos)
             {
-                this.ParentForm.SQLite.Close();
                 this.ParentForm.txtCliente.Text = this.lista.FocusedItem.SubItems[2].Text;
                 this.ParentForm.traeDatosCliente();
                 this.ParentForm.txtArticulo.Focus();
@@ -126,7 +125,6 @@ namespace MobileBusiness
             }
             else if (provieneDeDevoluciones)
             {
-                this.DevForm.ParentForm.SQLite.Close();
                 this.DevForm.txtCliente.Text = this.lista.FocusedItem.SubItems[2].Text.Trim();
                 this.DevForm.txtNombre.Text = this.lista.FocusedItem.SubItems[0].Text.Trim();
 
