@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MobileBusiness;
+
+namespace Program.Tests.MobileBusiness
+{
+	/// <summary>
+	/// Drives the 003 screens as the user does: waits for a form (or a message box) to open inside the
+	/// program's own modal loops, types into its boxes, presses keys and clicks.
+	/// </summary>
+	public sealed class Pantalla : IDisposable
+	{
+		const BindingFlags Todo = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		public readonly string Db;
+		public readonly string Carpeta;
+		public readonly frmTareas Tareas;
+		public readonly List<string> Mensajes = new List<string>();
+		public DialogResult Respuesta = DialogResult.Yes;
+		readonly List<Exception> errores = new List<Exception>();
+		readonly HashSet<Form> vistas = new HashSet<Form>();
+		readonly Timer mensajes = new Timer { Interval = 40 };
+		readonly Timer guardia = new Timer { Interval = 60000 };
+
+		public Pantalla(string sql = null)
+		{
+			Carpeta = Path.Combine(Path.GetTempPath(), "mb-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Carpeta);
+			Db = Path.Combine(Carpeta, "mb.db");
+			global::MobileBusiness.Program.creaBaseDeDatos(Db);
+			if (sql != null) Ejecuta(sql);
+			Tareas = new frmTareas(Db, "VEN1");
+			Tareas.Show();
+			Application.DoEvents();
+			mensajes.Tick += (s, e) => ContestaMensajes();
+			mensajes.Start();
+			// A form the test never closes must not hang the run.
+			guardia.Tick += (s, e) => { guardia.Stop(); errores.Add(new TimeoutException("screen left open")); foreach (Form f in Abiertas()) if (f != Tareas) f.Close(); };
+		}
+
+		/// <summary>When a form of type T opens, runs the user's steps on it (once).</summary>
+		public void Cuando<T>(Action<T> pasos) where T : Form
+		{
+			var t = new Timer { Interval = 40 };
+			t.Tick += (s, e) =>
+			{
+				foreach (Form f in Abiertas())
+				{
+					if (f is T && f.Visible && !vistas.Contains(f))
+					{
+						t.Stop();
+						vistas.Add(f);
+						try { pasos((T)f); }
+						catch (Exception ex) { errores.Add(ex); if (!f.IsDisposed) f.Close(); }
+						t.Dispose();
+						return;
+					}
+				}
+			};
+			t.Start();
+		}
+
+		/// <summary>Clicks a menu item of the main menu and returns when its screen is closed again.</summary>
+		public void Menu(MenuItem item)
+		{
+			guardia.Start();
+			item.PerformClick();
+			guardia.Stop();
+			Revisa();
+		}
+
+		public void Revisa()
+		{
+			if (errores.Count > 0) { var e = errores[0]; errores.Clear(); throw new Exception("screen step failed: " + e.Message, e); }
+		}
+
+		static List<Form> Abiertas()
+		{
+			var l = new List<Form>();
+			foreach (Form f in Application.OpenForms) l.Add(f);
+			return l;
+		}
+
+		void ContestaMensajes()
+		{
+			foreach (Form f in Abiertas())
+			{
+				if (f.GetType().Name == "MessageBoxForm" && f.Visible && !vistas.Contains(f))
+				{
+					vistas.Add(f);
+					var texto = f.GetType().GetField("msgbox_text", Todo);
+					Mensajes.Add(texto != null ? (string)texto.GetValue(f) : f.Text);
+					f.DialogResult = Respuesta;
+				}
+			}
+		}
+
+		// ---- what the user does on a screen ----
+
+		public static T Control<T>(object form, string nombre) => (T)form.GetType().GetField(nombre, Todo).GetValue(form);
+
+		/// <summary>Puts the focus in a box and types the text (the box it leaves gets its LostFocus).</summary>
+		public static void Escribe(Form form, string caja, string texto)
+		{
+			var c = Control<TextBox>(form, caja);
+			c.Focus();
+			Application.DoEvents();
+			c.Text = texto;
+		}
+
+		/// <summary>Presses a key in a control: KeyDown, KeyPress (for characters) as the control raises them.</summary>
+		public static void Tecla(Control c, Keys k)
+		{
+			typeof(Control).GetMethod("OnKeyDown", Todo).Invoke(c, new object[] { new KeyEventArgs(k) });
+			Application.DoEvents();
+		}
+
+		public static void Tecla(Form form, string caja, Keys k) => Tecla(Control<Control>(form, caja), k);
+
+		/// <summary>Leaves a box the way tabbing away does: it loses the focus.</summary>
+		public static void Sal(Form form, string caja)
+		{
+			typeof(Control).GetMethod("OnLostFocus", Todo).Invoke(Control<Control>(form, caja), new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		public static void Clic(Form form, string nombre)
+		{
+			object c = form.GetType().GetField(nombre, Todo).GetValue(form);
+			if (c is Button b) b.PerformClick(); else ((MenuItem)c).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Selects (focuses) a row of a list and activates it, as a double tap does.</summary>
+		public static void Fila(Form form, string lista, int fila, bool activa = false)
+		{
+			var l = Control<ListView>(form, lista);
+			l.Items[fila].Selected = true;
+			l.Items[fila].Focused = true;
+			l.FocusedItem = l.Items[fila];
+			if (activa) typeof(ListView).GetMethod("OnItemActivate", Todo).Invoke(l, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		// ---- the database ----
+
+		public void Ejecuta(string sql)
+		{
+			using (var c = new SQLiteConnection("Data Source=" + Db))
+			{
+				c.Open();
+				var cmd = c.CreateCommand();
+				cmd.CommandText = sql;
+				cmd.ExecuteNonQuery();
+			}
+		}
+
+		public List<string> Filas(string sql)
+		{
+			var l = new List<string>();
+			using (var c = new SQLiteConnection("Data Source=" + Db))
+			{
+				c.Open();
+				var cmd = c.CreateCommand();
+				cmd.CommandText = sql;
+				using (var r = cmd.ExecuteReader())
+					while (r.Read())
+					{
+						var v = new string[r.FieldCount];
+						for (int i = 0; i < r.FieldCount; i++) v[i] = Convert.ToString(r.GetValue(i), System.Globalization.CultureInfo.InvariantCulture);
+						l.Add(string.Join("|", v));
+					}
+			}
+			return l;
+		}
+
+		public void Dispose()
+		{
+			mensajes.Stop();
+			guardia.Stop();
+			Tareas.Close();
+			Tareas.Dispose();
+			Application.DoEvents();
+			SQLiteConnection.ClearAllPools();
+			try { Directory.Delete(Carpeta, true); } catch { }
+		}
+	}
+}
