@@ -153,7 +153,7 @@ namespace RalroRel
             this.V_FEDatosFacturaTableAdapter.ClearBeforeFill = true;
             this.TableAdapterManager.BackupDataSetBeforeUpdate = false;
             this.TableAdapterManager.Connection = null;
-            this.TableAdapterManager.UpdateOrder = TableAdapterManager.UpdateOrderOption.InsertUpdateDelete;
+            this.TableAdapterManager.UpdateOrder = global::RalroRel.FenriBexDBDataSetTableAdapters.TableAdapterManager.UpdateOrderOption.InsertUpdateDelete;
             this.V_FESeriesFacturaTableAdapter.ClearBeforeFill = true;
             this.GroupBox2.Controls.Add(this.Button1);
             this.GroupBox2.Dock = DockStyle.Bottom;

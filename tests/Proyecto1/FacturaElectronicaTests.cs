@@ -1,0 +1,39 @@
+using Xunit;
+
+namespace Program.Tests.Proyecto1
+{
+    public class FacturaElectronicaTests
+    {
+        const string Pregunta = "Confirmación: Desea emitir la factura de la venta A-123?";
+        const string SinConfiguracion = "No esta configurada correctamente la Factura Electrónica";
+
+        [Fact]
+        public void Contestar_No_termina_el_programa()
+        {
+            var (codigo, salida) = Programa.Corre("A\n123\n", "No", "cerrar");
+            Assert.Equal(0, codigo);
+            Assert.Contains(Pregunta, salida);
+            Assert.DoesNotContain(SinConfiguracion, salida);
+            Assert.DoesNotContain("== fin ==", salida);
+        }
+
+        // No SQL Server answers: feconfig can't be read and the program says so, then stays open.
+        [Fact]
+        public void Contestar_Si_sin_servidor_avisa_que_no_esta_configurada()
+        {
+            var (codigo, salida) = Programa.Corre(" A \n 123\n", "Yes", "OK", "cerrar");
+            Assert.Contains("Confirmación: Desea emitir la factura de la venta A-123?", salida);
+            Assert.Contains("Arnes: " + SinConfiguracion, salida);
+            Assert.Contains("== fin ==", salida);
+        }
+
+        [Fact]
+        public void Aceptar_termina_el_programa()
+        {
+            var (codigo, salida) = Programa.Corre("A\n123\n", "Yes", "OK", "aceptar");
+            Assert.Equal(0, codigo);
+            Assert.Contains(SinConfiguracion, salida);
+            Assert.DoesNotContain("== fin ==", salida);
+        }
+    }
+}
