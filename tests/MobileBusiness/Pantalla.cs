@@ -145,6 +145,19 @@ namespace Program.Tests.MobileBusiness
 			Application.DoEvents();
 		}
 
+		/// <summary>What a list shows: each row's visible columns (from the second on), joined with '|'.</summary>
+		public static List<string> Renglones(Form form, string lista)
+		{
+			var l = new List<string>();
+			foreach (ListViewItem i in Control<ListView>(form, lista).Items)
+			{
+				var v = new List<string>();
+				for (int c = 1; c < i.SubItems.Count; c++) v.Add(i.SubItems[c].Text);
+				l.Add(string.Join("|", v));
+			}
+			return l;
+		}
+
 		// ---- the database ----
 
 		public void Ejecuta(string sql)
