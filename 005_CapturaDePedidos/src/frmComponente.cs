@@ -50,6 +50,7 @@ namespace Comandera_Pocket
             System.Data.SQLite.SQLiteCommand sqliteCommand_0 = sqlite.CreateCommand();
             sqliteCommand_0.CommandText = "Select ip from configpocketpc";
             System.Data.SQLite.SQLiteDataReader sqliteDataReader = sqliteCommand_0.ExecuteReader();
+            sqliteDataReader.Read();
             String s_ip=sqliteDataReader.GetValue(0).ToString().Trim();
 
             comanderaW = new Comandera_Pocket.Pocket.WSComandera();

@@ -154,6 +154,13 @@ namespace Comandera_Pocket
 		private void frmLogin_Load(object sender, System.EventArgs e)
 		{
              ObtenerID();
+            Status estado = new Status();
+            if (!estado.validaSw() && estado.diasEnUso() > 30)
+            {
+                MessageBox.Show("El periodo de prueba de 30 días ha terminado", "Kommander");
+                this.BeginInvoke(new MethodInvoker(this.Close));
+                return;
+            }
 			 txtUsua.Focus();
             //Conexion a la base  de datos
 			config = false;
@@ -199,7 +206,7 @@ namespace Comandera_Pocket
 				//Si no se sincornizo se cierra la aplicacion
 				if (noAcceso==true)
 				{ 
-					this.Close();
+					this.BeginInvoke(new MethodInvoker(this.Close));
 				}
 			}
 			sqlite.Close();
