@@ -87,6 +87,26 @@ namespace Program.Tests.MobileBusiness
 		}
 
 		[Fact]
+		public void Inventario_guarda_textos_con_apostrofo_y_decimales_tal_cual()
+		{
+			using (var p = new Pantalla(PedidosTests.Datos))
+			{
+				p.Cuando<frmInventario>(f =>
+				{
+					Escribe(f, "txtArticulo", "B2");
+					Tecla(f, "txtArticulo", Keys.Enter);
+					Escribe(f, "txtUbicacion", "ANAQUEL D'ORO");
+					Escribe(f, "txtCantidad", "2.25");
+					Tecla(f, "txtCantidad", Keys.Enter);
+					Clic(f, "menuItem6");
+					Clic(f, "menuItem4");
+				});
+				p.Menu(p.Tareas.mnuInventario);
+				Assert.Equal(new[] { "B2|ANAQUEL D'ORO|2.25" }, p.Filas("SELECT articulo, ubicacion, cantidad FROM inventario"));
+			}
+		}
+
+		[Fact]
 		public void Devolucion_sin_partidas_no_se_guarda()
 		{
 			using (var p = new Pantalla(PedidosTests.Datos))
