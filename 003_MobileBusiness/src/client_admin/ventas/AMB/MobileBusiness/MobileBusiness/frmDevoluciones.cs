@@ -528,7 +528,6 @@ namespace MobileBusiness
 
 				sqlite_datareaderConfig.Close();
 
-				ParentForm.SQLite.Close();
 			}
 		}
 
