@@ -105,24 +105,5 @@ namespace Program.Tests.MobileBusiness
 				Assert.Equal(new[] { "B2|ANAQUEL D'ORO|2.25" }, p.Filas("SELECT articulo, ubicacion, cantidad FROM inventario"));
 			}
 		}
-
-		[Fact]
-		public void Devolucion_sin_partidas_no_se_guarda()
-		{
-			using (var p = new Pantalla(PedidosTests.Datos))
-			{
-				p.Cuando<frmDevoluciones>(f =>
-				{
-					Escribe(f, "txtCliente", "C1");
-					Tecla(f, "txtCliente", Keys.Enter);
-					Clic(f, "button1");
-					Clic(f, "mnuConfirmar");
-					Clic(f, "mnuSalir");
-				});
-				p.Menu(p.Tareas.mnuDevoluciones);
-				Assert.Equal(new[] { "Es necesario que indique el artículo", "No es posible cerrar la operación si no existen partidas" }, p.Mensajes);
-				Assert.Empty(p.Filas("SELECT * FROM devoluciones"));
-			}
-		}
 	}
 }

@@ -9,21 +9,18 @@ using MobileBusiness;
 namespace Program.Tests.MobileBusiness
 {
 	/// <summary>
-	/// Drives the 003 screens as the user does: waits for a form (or a message box) to open inside the
-	/// program's own modal loops, types into its boxes, presses keys and clicks.
+	/// Drives the 003 screens as the user does: a new database, frmTareas open, and steps run on each screen
+	/// (or message box, answered Yes) when it opens inside the program's own modal loops.
 	/// </summary>
 	public sealed class Pantalla : IDisposable
 	{
 		const BindingFlags Todo = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-		public readonly string Db;
-		public readonly string Carpeta;
+		public readonly string Db, Carpeta;
 		public readonly frmTareas Tareas;
 		public readonly List<string> Mensajes = new List<string>();
-		public DialogResult Respuesta = DialogResult.Yes;
 		readonly List<Exception> errores = new List<Exception>();
 		readonly HashSet<Form> vistas = new HashSet<Form>();
-		readonly Timer mensajes = new Timer { Interval = 40 };
-		readonly Timer guardia = new Timer { Interval = 60000 };
+		readonly Timer mensajes = new Timer { Interval = 40 }, guardia = new Timer { Interval = 60000 };
 
 		public Pantalla(string sql = null)
 		{
@@ -35,9 +32,17 @@ namespace Program.Tests.MobileBusiness
 			Tareas = new frmTareas(Db, "VEN1");
 			Tareas.Show();
 			Application.DoEvents();
-			mensajes.Tick += (s, e) => ContestaMensajes();
+			mensajes.Tick += (s, e) =>
+			{
+				foreach (Form f in Abiertas())
+					if (f.GetType().Name == "MessageBoxForm" && f.Visible && vistas.Add(f))
+					{
+						Mensajes.Add((string)f.GetType().GetField("msgbox_text", Todo).GetValue(f));
+						f.DialogResult = DialogResult.Yes;
+					}
+			};
 			mensajes.Start();
-			// A form the test never closes must not hang the run.
+			// A screen the test leaves open must not hang the run.
 			guardia.Tick += (s, e) => { guardia.Stop(); errores.Add(new TimeoutException("screen left open")); foreach (Form f in Abiertas()) if (f != Tareas) f.Close(); };
 		}
 
@@ -48,32 +53,24 @@ namespace Program.Tests.MobileBusiness
 			t.Tick += (s, e) =>
 			{
 				foreach (Form f in Abiertas())
-				{
-					if (f is T && f.Visible && !vistas.Contains(f))
+					if (f is T && f.Visible && vistas.Add(f))
 					{
 						t.Stop();
-						vistas.Add(f);
 						try { pasos((T)f); }
 						catch (Exception ex) { errores.Add(ex); if (!f.IsDisposed) f.Close(); }
 						t.Dispose();
 						return;
 					}
-				}
 			};
 			t.Start();
 		}
 
-		/// <summary>Clicks a menu item of the main menu and returns when its screen is closed again.</summary>
+		/// <summary>Clicks an item of the main menu; returns when its screen is closed again.</summary>
 		public void Menu(MenuItem item)
 		{
 			guardia.Start();
 			item.PerformClick();
 			guardia.Stop();
-			Revisa();
-		}
-
-		public void Revisa()
-		{
 			if (errores.Count > 0) { var e = errores[0]; errores.Clear(); throw new Exception("screen step failed: " + e.Message, e); }
 		}
 
@@ -84,25 +81,9 @@ namespace Program.Tests.MobileBusiness
 			return l;
 		}
 
-		void ContestaMensajes()
-		{
-			foreach (Form f in Abiertas())
-			{
-				if (f.GetType().Name == "MessageBoxForm" && f.Visible && !vistas.Contains(f))
-				{
-					vistas.Add(f);
-					var texto = f.GetType().GetField("msgbox_text", Todo);
-					Mensajes.Add(texto != null ? (string)texto.GetValue(f) : f.Text);
-					f.DialogResult = Respuesta;
-				}
-			}
-		}
-
-		// ---- what the user does on a screen ----
-
 		public static T Control<T>(object form, string nombre) => (T)form.GetType().GetField(nombre, Todo).GetValue(form);
 
-		/// <summary>Puts the focus in a box and types the text (the box it leaves gets its LostFocus).</summary>
+		/// <summary>Puts the focus in a box (the box it leaves gets its LostFocus) and types the text.</summary>
 		public static void Escribe(Form form, string caja, string texto)
 		{
 			var c = Control<TextBox>(form, caja);
@@ -111,41 +92,31 @@ namespace Program.Tests.MobileBusiness
 			c.Text = texto;
 		}
 
-		/// <summary>Presses a key in a control: KeyDown, KeyPress (for characters) as the control raises them.</summary>
-		public static void Tecla(Control c, Keys k)
+		/// <summary>Presses a key in a control (its KeyDown).</summary>
+		public static void Tecla(Form form, string caja, Keys k)
 		{
-			typeof(Control).GetMethod("OnKeyDown", Todo).Invoke(c, new object[] { new KeyEventArgs(k) });
-			Application.DoEvents();
-		}
-
-		public static void Tecla(Form form, string caja, Keys k) => Tecla(Control<Control>(form, caja), k);
-
-		/// <summary>Leaves a box the way tabbing away does: it loses the focus.</summary>
-		public static void Sal(Form form, string caja)
-		{
-			typeof(Control).GetMethod("OnLostFocus", Todo).Invoke(Control<Control>(form, caja), new object[] { EventArgs.Empty });
+			typeof(Control).GetMethod("OnKeyDown", Todo).Invoke(Control<Control>(form, caja), new object[] { new KeyEventArgs(k) });
 			Application.DoEvents();
 		}
 
 		public static void Clic(Form form, string nombre)
 		{
-			object c = form.GetType().GetField(nombre, Todo).GetValue(form);
+			object c = Control<object>(form, nombre);
 			if (c is Button b) b.PerformClick(); else ((MenuItem)c).PerformClick();
 			Application.DoEvents();
 		}
 
-		/// <summary>Selects (focuses) a row of a list and activates it, as a double tap does.</summary>
+		/// <summary>Taps a row of a list; activa: double tap.</summary>
 		public static void Fila(Form form, string lista, int fila, bool activa = false)
 		{
 			var l = Control<ListView>(form, lista);
 			l.Items[fila].Selected = true;
-			l.Items[fila].Focused = true;
 			l.FocusedItem = l.Items[fila];
 			if (activa) typeof(ListView).GetMethod("OnItemActivate", Todo).Invoke(l, new object[] { EventArgs.Empty });
 			Application.DoEvents();
 		}
 
-		/// <summary>What a list shows: each row's visible columns (from the second on), joined with '|'.</summary>
+		/// <summary>What a list shows: each row's columns from the second on, joined with '|'.</summary>
 		public static List<string> Renglones(Form form, string lista)
 		{
 			var l = new List<string>();
@@ -157,8 +128,6 @@ namespace Program.Tests.MobileBusiness
 			}
 			return l;
 		}
-
-		// ---- the database ----
 
 		public void Ejecuta(string sql)
 		{
@@ -197,7 +166,6 @@ namespace Program.Tests.MobileBusiness
 			Tareas.Close();
 			Tareas.Dispose();
 			Application.DoEvents();
-			SQLiteConnection.ClearAllPools();
 			try { Directory.Delete(Carpeta, true); } catch { }
 		}
 	}
