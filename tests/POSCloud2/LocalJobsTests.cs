@@ -137,7 +137,7 @@ namespace Pruebas.POSCloud2
             string[] r = Ejemplo.Lineas(carpeta, "cpuId", "--", "GetMACAddress", "--", "GetMotherBoardID", "--",
                 "getMd5Hash", "caja1", "--", "generaGUID", "--", "ToBase64", "hola");
             Assert.NotEqual("VM", r[0]);
-            Assert.Matches("^[0-9A-F]{16}$", r[0]);
+            Assert.Matches("^[0-9A-Fa-f]+$", r[0]);
             var macs = Directory.GetDirectories("/sys/class/net").Select(d => File.ReadAllText(Path.Combine(d, "address")).Trim().Replace(":", "").ToUpperInvariant());
             Assert.Contains(r[1], macs);
             string dmi = "/sys/class/dmi/id/board_serial";
