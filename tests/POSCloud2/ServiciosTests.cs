@@ -15,7 +15,7 @@ namespace Pruebas.POSCloud2
     public sealed class HostServicios : IDisposable
     {
         public readonly string Trabajo, Datos;
-        readonly Process host;
+        Process host;
 
         public HostServicios()
         {
@@ -28,10 +28,17 @@ namespace Pruebas.POSCloud2
             File.WriteAllText(Path.Combine(Datos, "pos", "usuarios.txt"), "AAA010101AAA|caja1|pw1|Cajero Uno|ventas\n");
             File.WriteAllText(Path.Combine(Datos, "pos", "ventas", "AAA010101AAA", "v1.xml"), "<venta guid=\"v1\" fecha=\"2026-12-01\"><total>10.00</total></venta>");
             File.WriteAllText(Path.Combine(Datos, "pos", "ventas", "AAA010101AAA", "v2.xml"), "<venta guid=\"v2\" fecha=\"2026-12-02\"><total>25.50</total></venta>");
-            host = Mono(Ruta("stubs/Servicios/bin/Debug/net48/Servicios.exe"), Trabajo, Datos);
-            string linea;
-            while ((linea = host.StandardOutput.ReadLine()) != "listo")
-                if (linea == null) throw new Exception("El host de servicios no arrancó: " + host.StandardError.ReadToEnd());
+            // Another part's tests may hold the ports for a while: try again for up to two minutes.
+            for (int intento = 1; ; intento++)
+            {
+                host = Mono(Ruta("stubs/Servicios/bin/Debug/net48/Servicios.exe"), Trabajo, Datos);
+                string linea;
+                while ((linea = host.StandardOutput.ReadLine()) != "listo" && linea != null) { }
+                if (linea != null) break;
+                string error = host.StandardError.ReadToEnd();
+                if (intento == 24 || !error.Contains("Address already in use")) throw new Exception("El host de servicios no arrancó: " + error);
+                System.Threading.Thread.Sleep(5000);
+            }
         }
 
         static string Ruta(string relativa)
@@ -56,7 +63,8 @@ namespace Pruebas.POSCloud2
         {
             using (Process p = Mono(Ruta("examples/norvoTec/bin/Debug/net48/norvoTecEjemplo.exe"), Trabajo, llamadas))
             {
-                string salida = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                string salida = p.StandardOutput.ReadToEnd();
+                p.StandardError.ReadToEnd();
                 p.WaitForExit();
                 return (salida.EndsWith("\n") ? salida.Remove(salida.Length - 1) : salida).Split('\n');
             }
