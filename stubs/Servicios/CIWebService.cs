@@ -4,6 +4,8 @@
 // Serves http://127.0.0.1:4410/CIWebService.asmx. Each method runs the `consulta` it is sent against the stand-in's own
 // SQLite copy of the POS tables, <datos>/CIWebService/CIWebService.db (created with the tables below when new; the rows
 // are the data it is given), and returns the rows; a query that fails is returned as a SOAP fault.
+// It keeps one copy: `rutas` and `servidor` (the SQL Server database and instance the real server opens) are not used.
+// Sample data: 005_CapturaDePedidos/ejemplo/pos.sql.
 using System;
 using System.Collections.Generic;
 using System.Data;
