@@ -1,6 +1,8 @@
 // Stand-in for the stamping service (PAC) of 006_Proyecto1's RalroRelCFD.envioArchivoFactura, which can't be had;
 // it follows the protocol designed with that client (006_Proyecto1/src/RalroRel/RalroRelCFD.cs, namespace
-// http://ralrorel.example/timbrado/). Serves http://127.0.0.1:8085/Timbrado.asmx. Its data folder (<datos>/Timbrado):
+// http://ralrorel.example/timbrado/). Serves http://127.0.0.1:8085/Timbrado.asmx. Timbrar answers the stamped CFD, or
+// its message when it refuses it (no SOAP fault: Mono's WCF faults carry a mustUnderstand header that the .NET
+// SoapHttpClientProtocol rejects); ObtenerPDF answers the PDF, or nothing. Its data folder (<datos>/Timbrado):
 //   requestors.txt              the requestors it serves, one a line (any other is refused)
 //   <requestor>/<serie>.folio   the last folio given in each serie (F for invoices, NC for credit notes)
 //   <requestor>/<serie>-<folio>.xml   each stamped CFD, from which its PDF is made
@@ -39,12 +41,12 @@ namespace Servicios
             return new[] { Program.Servir(typeof(Timbrado), typeof(ITimbrado), 8085, "Timbrado.asmx") };
         }
 
-        // The requestor's folder; a fault when the requestor is not one of requestors.txt.
+        // The requestor's folder; null when the requestor is not one of requestors.txt.
         static string Carpeta(string requestor)
         {
             string lista = Path.Combine(carpeta, "requestors.txt");
             bool conocido = File.Exists(lista) && File.ReadAllLines(lista).Any(l => l.Trim() != "" && l.Trim() == (requestor ?? "").Trim());
-            if (!conocido) throw new FaultException("Requestor no autorizado: " + requestor);
+            if (!conocido) return null;
             string c = Path.Combine(carpeta, requestor.Trim());
             Directory.CreateDirectory(c);
             return c;
@@ -56,11 +58,12 @@ namespace Servicios
             lock (candado)
             {
                 string c = Carpeta(requestor);
+                if (c == null) return "Requestor no autorizado: " + requestor;
                 XDocument doc;
                 try { doc = XDocument.Parse(comprobante); }
-                catch (Exception e) { throw new FaultException("El comprobante no es un XML válido: " + e.Message); }
+                catch (Exception e) { return "El comprobante no es un XML válido: " + e.Message; }
                 XElement raiz = doc.Root;
-                if (raiz == null || raiz.Name.LocalName != "Comprobante") throw new FaultException("El documento no es un comprobante");
+                if (raiz.Name.LocalName != "Comprobante") return "El documento no es un comprobante";
                 string serie = (string)raiz.Attribute("tipoDeComprobante") == "egreso" ? "NC" : "F";
                 string archivoFolio = Path.Combine(c, serie + ".folio");
                 int folio = (File.Exists(archivoFolio) ? int.Parse(File.ReadAllText(archivoFolio).Trim()) : 0) + 1;
@@ -75,7 +78,7 @@ namespace Servicios
                 XElement complemento = new XElement(raiz.Name.Namespace + "Complemento", timbre);
                 XElement addenda = raiz.Element(raiz.Name.Namespace + "Addenda");
                 if (addenda != null) addenda.AddBeforeSelf(complemento); else raiz.Add(complemento);
-                string texto = doc.Declaration + Environment.NewLine + doc.ToString();
+                string texto = (doc.Declaration == null ? "" : doc.Declaration + Environment.NewLine) + doc.ToString();
                 File.WriteAllText(Path.Combine(c, serie + "-" + folio + ".xml"), texto, new UTF8Encoding(false));
                 File.WriteAllText(archivoFolio, folio.ToString(CultureInfo.InvariantCulture));
                 return texto;
@@ -87,9 +90,9 @@ namespace Servicios
         {
             lock (candado)
             {
-                string archivo = Path.Combine(Carpeta(requestor), serie + "-" + folio + ".xml");
-                if (Path.GetFileName(archivo) != serie + "-" + folio + ".xml" || !File.Exists(archivo))
-                    throw new FaultException("No existe el comprobante " + serie + "-" + folio);
+                string c = Carpeta(requestor);
+                string archivo = c == null ? "" : Path.Combine(c, serie + "-" + folio + ".xml");
+                if (Path.GetFileName(archivo) != serie + "-" + folio + ".xml" || !File.Exists(archivo)) return null;
                 return Pdf(Lineas(XDocument.Load(archivo).Root));
             }
         }

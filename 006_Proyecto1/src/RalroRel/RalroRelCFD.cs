@@ -3,8 +3,8 @@
 // saves the CFD XML and sends it to the stamping service.
 // The service protocol is our own design, the simplest the callers allow: a SOAP 1.1 web service at Servidor
 // (the service's URL, from feconfig) with two operations, Timbrar (requestor, user, branch and the CFD XML; it
-// answers the stamped XML, with the serie and folio it assigned, or a SOAP fault with its message) and ObtenerPDF
-// (the printed invoice of a serie and folio).
+// answers the stamped XML, with the serie and folio it assigned, or else its message) and ObtenerPDF (the printed
+// invoice of a serie and folio).
 namespace RalroRel
 {
     using Microsoft.VisualBasic.CompilerServices;
@@ -91,7 +91,7 @@ namespace RalroRel
 
         public void datosReceptor(string rfc, string nombre, string calle, string codigoPostal, string colonia, string municipio, string localidad, string estado, string noExterior, string noInterior, string pais)
         {
-            receptor = new XElement(cfd + "Receptor", new XAttribute("rfc", Strings(rfc)), new XAttribute("nombre", Strings(nombre)),
+            receptor = new XElement(cfd + "Receptor", new XAttribute("rfc", Texto(rfc)), new XAttribute("nombre", Texto(nombre)),
                 Domicilio("Domicilio", calle, noExterior, noInterior, colonia, localidad, municipio, estado, pais, codigoPostal));
         }
 
@@ -118,7 +118,7 @@ namespace RalroRel
                 descuento += c.Descuento;
             }
             var traslados = conceptos.GroupBy(c => new { c.Impuesto, c.Tasa })
-                .Select(g => new XElement(cfd + "Traslado", new XAttribute("impuesto", Strings(g.Key.Impuesto)),
+                .Select(g => new XElement(cfd + "Traslado", new XAttribute("impuesto", Texto(g.Key.Impuesto)),
                     new XAttribute("tasa", Cifra(g.Key.Tasa)), new XAttribute("importe", Importe(g.Sum(c => c.ImporteImpuesto)))))
                 .ToList();
             decimal impuestos = conceptos.Sum(c => c.ImporteImpuesto);
@@ -126,26 +126,26 @@ namespace RalroRel
             XElement domicilioExpedicion = expedidoEn ?? domicilioFiscal;
 
             comprobante = new XElement(cfd + "Comprobante",
-                new XAttribute("version", Strings(version)),
+                new XAttribute("version", Texto(version)),
                 new XAttribute("fecha", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", inv)),
                 new XAttribute("tipoDeComprobante", tipoDocumento == TTipoDeDocumento.NOTA_DE_CREDITO ? "egreso" : "ingreso"),
-                new XAttribute("formaDePago", Strings(formaDePago)),
+                new XAttribute("formaDePago", Texto(formaDePago)),
                 new XAttribute("subTotal", Importe(subTotal)),
                 new XAttribute("descuento", Importe(descuento)),
                 new XAttribute("total", Importe(total)),
                 new XAttribute("Moneda", moneda.ToString()),
                 new XAttribute("TipoCambio", Cifra(tipoCambio)),
                 new XAttribute("LugarExpedicion", domicilioExpedicion == null ? "" : (string)domicilioExpedicion.Attribute("municipio") + ", " + (string)domicilioExpedicion.Attribute("estado")),
-                new XElement(cfd + "Emisor", new XAttribute("rfc", Strings(rfcEmisor)), new XAttribute("nombre", Strings(nombreEmisor)), domicilioFiscal, expedidoEn),
+                new XElement(cfd + "Emisor", new XAttribute("rfc", Texto(rfcEmisor)), new XAttribute("nombre", Texto(nombreEmisor)), domicilioFiscal, expedidoEn),
                 receptor,
                 new XElement(cfd + "Conceptos", conceptos.Select(c => new XElement(cfd + "Concepto",
-                    new XAttribute("cantidad", Cifra(c.Cantidad)), new XAttribute("unidad", Strings(c.Unidad)),
-                    new XAttribute("noIdentificacion", Strings(c.Articulo)), new XAttribute("descripcion", Strings(c.Descripcion)),
+                    new XAttribute("cantidad", Cifra(c.Cantidad)), new XAttribute("unidad", Texto(c.Unidad)),
+                    new XAttribute("noIdentificacion", Texto(c.Articulo)), new XAttribute("descripcion", Texto(c.Descripcion)),
                     new XAttribute("valorUnitario", Cifra(c.ValorUnitario)), new XAttribute("importe", Importe(c.Importe))))),
                 new XElement(cfd + "Impuestos", new XAttribute("totalImpuestosTrasladados", Importe(impuestos)), new XElement(cfd + "Traslados", traslados)),
                 new XElement(cfd + "Addenda", new XElement(cfd + "DatosAdicionales",
-                    new XAttribute("descripcionMoneda", Strings(descripcionMoneda)), new XAttribute("usuario", Strings(usuario)),
-                    new XAttribute("sucursal", Strings(sucursalRemota)),
+                    new XAttribute("descripcionMoneda", Texto(descripcionMoneda)), new XAttribute("usuario", Texto(usuario)),
+                    new XAttribute("sucursal", Texto(sucursalRemota)),
                     (observaciones ?? new string[0]).Select(o => new XElement(cfd + "Observacion", o)))));
         }
 
@@ -164,6 +164,10 @@ namespace RalroRel
             {
                 Timbrado servicio = new Timbrado(servidor);
                 string timbrado = servicio.Timbrar(requestor, usuario, sucursal, File.ReadAllText(directorio + archivo, Encoding.UTF8));
+                if (!timbrado.StartsWith("<"))
+                {
+                    return timbrado;
+                }
                 XElement raiz = XDocument.Parse(timbrado).Root;
                 string serie = (string)raiz.Attribute("serie");
                 string folio = (string)raiz.Attribute("folio");
@@ -185,17 +189,17 @@ namespace RalroRel
 
         private static XElement Domicilio(string nombre, string calle, string noExterior, string noInterior, string colonia, string localidad, string municipio, string estado, string pais, string codigoPostal)
         {
-            var e = new XElement(cfd + nombre, new XAttribute("calle", Strings(calle)));
-            if (Strings(noExterior) != "") e.Add(new XAttribute("noExterior", noExterior.Trim()));
-            if (Strings(noInterior) != "") e.Add(new XAttribute("noInterior", noInterior.Trim()));
-            e.Add(new XAttribute("colonia", Strings(colonia)));
-            if (Strings(localidad) != "") e.Add(new XAttribute("localidad", localidad.Trim()));
-            e.Add(new XAttribute("municipio", Strings(municipio)), new XAttribute("estado", Strings(estado)),
-                new XAttribute("pais", Strings(pais)), new XAttribute("codigoPostal", Strings(codigoPostal)));
+            var e = new XElement(cfd + nombre, new XAttribute("calle", Texto(calle)));
+            if (Texto(noExterior) != "") e.Add(new XAttribute("noExterior", noExterior.Trim()));
+            if (Texto(noInterior) != "") e.Add(new XAttribute("noInterior", noInterior.Trim()));
+            e.Add(new XAttribute("colonia", Texto(colonia)));
+            if (Texto(localidad) != "") e.Add(new XAttribute("localidad", localidad.Trim()));
+            e.Add(new XAttribute("municipio", Texto(municipio)), new XAttribute("estado", Texto(estado)),
+                new XAttribute("pais", Texto(pais)), new XAttribute("codigoPostal", Texto(codigoPostal)));
             return e;
         }
 
-        private static string Strings(string s) { return (s ?? "").Trim(); }
+        private static string Texto(string s) { return (s ?? "").Trim(); }
 
         private static decimal Redondea(decimal d) { return Math.Round(d, 2, MidpointRounding.AwayFromZero); }
 
