@@ -90,8 +90,12 @@ namespace Servicios
                         c.Response.ContentLength64 = b.Length;
                         c.Response.OutputStream.Write(b, 0, b.Length);
                     }
+                    c.Response.Close();
                 }
-                finally { c.Response.Close(); }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("filesWebService: " + e.Message);   // a client that went away: serve the next
+                }
             }
         }
 

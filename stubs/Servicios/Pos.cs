@@ -126,7 +126,7 @@ namespace Servicios
 
         static DataRow Busca(DataTable t, string rfc, string guid)
         {
-            return t.Select().FirstOrDefault(r => (string)r["guid"] == guid && ((string)r["rfc"]).Equals(rfc, StringComparison.OrdinalIgnoreCase));
+            return t.Select().FirstOrDefault(r => Convert.ToString(r["guid"]) == guid && Convert.ToString(r["rfc"]).Equals(rfc, StringComparison.OrdinalIgnoreCase));
         }
 
         public string insertaMensajes(string rfc, string emisor, string receptor, string xmlMensaje)
@@ -141,7 +141,7 @@ namespace Servicios
             var l = new XElement("mensajes");
             return ConMensajes(t =>
             {
-                foreach (DataRow r in t.Select().Where(r => ((string)r["rfc"]).Equals(rfc, StringComparison.OrdinalIgnoreCase) && (string)r["receptor"] == receptor && (string)r["entendido"] == "0"))
+                foreach (DataRow r in t.Select().Where(r => Convert.ToString(r["rfc"]).Equals(rfc, StringComparison.OrdinalIgnoreCase) && Convert.ToString(r["receptor"]) == receptor && Convert.ToString(r["entendido"]) == "0"))
                     l.Add(new XElement("mensaje", new XAttribute("guid", r["guid"]), new XAttribute("emisor", r["emisor"]), new XAttribute("fecha", r["fecha"])));
                 return false;
             }, () => l.ToString(SaveOptions.DisableFormatting));
@@ -153,7 +153,7 @@ namespace Servicios
             return ConMensajes(t =>
             {
                 DataRow r = Busca(t, rfc, guidMensaje);
-                if (r != null) m = (string)r["xml"];
+                if (r != null) m = Convert.ToString(r["xml"]);
                 return false;
             }, () => m ?? "Error. No existe el mensaje " + guidMensaje);
         }
