@@ -30,6 +30,7 @@ namespace Program.Tests.CapturaDePedidos
         readonly Dictionary<string, string> guardados = new Dictionary<string, string>();
         readonly HashSet<Form> vistas = new HashSet<Form>();
         readonly Timer mensajes = new Timer { Interval = 30 };
+        readonly List<Timer> pasos = new List<Timer>();
         Process servidor;
 
         public Kommander()
@@ -141,6 +142,7 @@ namespace Program.Tests.CapturaDePedidos
         public void Cuando<T>(Action<T> pasos) where T : Form
         {
             var t = new Timer { Interval = 30 };
+            this.pasos.Add(t);
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Abiertas())
@@ -197,6 +199,7 @@ namespace Program.Tests.CapturaDePedidos
         public void Dispose()
         {
             mensajes.Stop();
+            foreach (Timer t in pasos) t.Stop();
             foreach (Form f in Abiertas()) if (!f.IsDisposed) f.Dispose();
             if (servidor != null) { try { servidor.Kill(); servidor.WaitForExit(5000); } catch (InvalidOperationException) { } }
             foreach (string f in Licencia)
