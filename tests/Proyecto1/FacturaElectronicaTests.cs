@@ -27,6 +27,16 @@ namespace Program.Tests.Proyecto1
             Assert.Contains("== fin ==", salida);
         }
 
+        // Without econfig.txt the program says so on its console and asks about an empty sale.
+        [Fact]
+        public void Sin_econfig_pregunta_por_una_venta_vacia()
+        {
+            var (codigo, salida) = Programa.Corre(null, "No");
+            Assert.Equal(0, codigo);
+            Assert.Contains("El archivo no se puede leer!", salida);
+            Assert.Contains("Confirmación: Desea emitir la factura de la venta -?", salida);
+        }
+
         [Fact]
         public void Aceptar_termina_el_programa()
         {

@@ -45,7 +45,7 @@ class Arnes {
             return d;
         }
 
-        // Runs the program with econfig.txt (serie and sale) and the steps given; returns its exit code and output.
+        // Runs the program with econfig.txt (serie and sale; none when null) and the steps given; returns its exit code and output.
         internal static (int codigo, string salida) Corre(string econfig, params string[] pasos)
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "ralrorel-" + Guid.NewGuid().ToString("N"));
@@ -55,7 +55,7 @@ class Arnes {
                 string bin = Path.Combine(Raiz(), "006_Proyecto1/bin/Debug/net48");
                 foreach (string f in Directory.GetFiles(bin)) File.Copy(f, Path.Combine(carpeta, Path.GetFileName(f)));
                 File.Copy(Path.Combine(bin, "RalroRel.exe.config"), Path.Combine(carpeta, "Arnes.exe.config"));
-                File.WriteAllText(Path.Combine(carpeta, "econfig.txt"), econfig);
+                if (econfig != null) File.WriteAllText(Path.Combine(carpeta, "econfig.txt"), econfig);
                 File.WriteAllText(Path.Combine(carpeta, "Arnes.cs"), Arnes);
                 Ejecuta(carpeta, "mcs", "-r:System.Windows.Forms.dll -r:RalroRel.exe Arnes.cs", 60);
                 return Ejecuta(carpeta, "mono", "Arnes.exe " + string.Join(" ", pasos), 90);
