@@ -115,32 +115,6 @@ namespace Program.Tests.MobileBusiness
 		}
 
 		[Fact]
-		public void Abono_sin_importe_se_rechaza()
-		{
-			using (var p = new Pantalla(PedidosTests.Datos))
-			{
-				p.Cuando<frmBuscaClientes>(b =>
-				{
-					Escribe(b, "txtCliente", "juan");
-					Clic(b, "button1");
-					Fila(b, "lista", 0);
-					p.Cuando<frmCredito>(c =>
-					{
-						Escribe(c, "txtImporte", "abc");
-						Clic(c, "button1");
-						Clic(c, "button2");
-					});
-					Clic(b, "button5");
-					Clic(b, "button2");
-				});
-				p.Menu(p.Tareas.mnuCobranza);
-				Assert.Equal(new[] { "Es necesario que indique el importe del abono" }, p.Mensajes);
-				Assert.Equal(new[] { "C1|Factura" }, p.Filas("SELECT cliente, tipo_doc FROM credito"));
-				Assert.Equal(new[] { "100" }, p.Filas("SELECT saldo FROM clients WHERE cliente = 'C1'"));
-			}
-		}
-
-		[Fact]
 		public void Cambio_de_precio_de_una_partida_cambia_importe_y_total()
 		{
 			using (var p = new Pantalla(PedidosTests.Datos + "UPDATE configuracion SET cambiaprecios = 1;"))

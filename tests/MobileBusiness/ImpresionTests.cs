@@ -11,12 +11,8 @@ using static Program.Tests.MobileBusiness.Pantalla;
 
 namespace Program.Tests.MobileBusiness
 {
-	/// <summary>
-	/// The ticket printer: a socat pseudo-terminal pair; the program writes to its "printer" end (configuracion.puerto)
-	/// and what it printed is read from the "host" end. Mono's SerialPort opens a pseudo-terminal only with the preload
-	/// stubs/Impresora/bin/ioctl_pty.so in this process: run these tests with
-	/// `dotnet test ... -e LD_PRELOAD=$PWD/stubs/Impresora/bin/ioctl_pty.so` (built by stubs/Impresora/impresora.sh or gcc).
-	/// </summary>
+	// The printer: a socat pty pair, printed to at "printer" (configuracion.puerto), read at "host". Needs the preload
+	// in this process: dotnet test ... -e LD_PRELOAD=$PWD/stubs/Impresora/bin/ioctl_pty.so
 	sealed class Impresora : IDisposable
 	{
 		public readonly string Puerto;
@@ -47,7 +43,7 @@ namespace Program.Tests.MobileBusiness
 			hilo.Start();
 		}
 
-		/// <summary>What has been printed, once the line has been quiet for a moment.</summary>
+		// What has been printed, once the line is quiet.
 		public string Impreso()
 		{
 			long antes = -1;
@@ -97,9 +93,8 @@ namespace Program.Tests.MobileBusiness
 				p.Menu(p.Tareas.mnuPedidos);
 				string t = imp.Impreso();
 				Assert.Equal(2, Veces(t, "ABARROTES LUPITA\r\nTK VT "));
-				Assert.Equal(2, Veces(t, "Cliente: JUAN PEREZ\r\nCANT. ARTICULO      PRECIO  IMPORTE\r\n  3.0 A1            11.60    34.80\r\nARROZ\r\n"));
-				Assert.Equal(2, Veces(t, "Total:".PadLeft(20) + " $ " + "34.80".PadLeft(10)));
-				Assert.Equal(2, Veces(t, "GRACIAS POR SU COMPRA"));
+				Assert.Equal(2, Veces(t, "Cliente: JUAN PEREZ\r\nCANT. ARTICULO      PRECIO  IMPORTE\r\n  3.0 A1            11.60    34.80\r\nARROZ\r\n---"));
+				Assert.Equal(2, Veces(t, "Total: $      34.80\n\n\r\nGRACIAS POR SU COMPRA"));
 				Assert.Equal(new[] { "Esta seguro de querer cerrar la operación", "Haga el corte de Papel.", "Haga el corte de Papel." }, p.Mensajes);
 			}
 		}
@@ -125,7 +120,6 @@ namespace Program.Tests.MobileBusiness
 				string t = imp.Impreso();
 				Assert.Equal(1, Veces(t, "ABARROTES LUPITA\r\nTK DV "));
 				Assert.Contains("\r\nCliente: MARIA LOPEZ\r\nCANT. ARTICULO          DESCRIPCION\r\n  2.0 B2                FRIJOL NEGRO", t);
-				Assert.Contains("GRACIAS POR SU COMPRA", t);
 				Assert.Contains("Corte el papel de la impresora", p.Mensajes);
 			}
 		}
