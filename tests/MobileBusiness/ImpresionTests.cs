@@ -173,7 +173,7 @@ namespace Program.Tests.MobileBusiness
 		[Fact]
 		public void Impresora_desconectada_avisa_y_el_pedido_se_guarda()
 		{
-			var imp = new Impresora();
+			using (var imp = new Impresora())
 			using (var p = new Pantalla(PedidosTests.Datos + Config(imp, "imprimirventa = 1, numeroticketsventa = 1")))
 			{
 				p.Cuando<frmPedidos>(f =>
