@@ -286,10 +286,11 @@ namespace System.Management
             return lista;
         }
 
-        // The one Win32_BaseBoard: its serial number from DMI, or from the device tree on boards without DMI.
+        // The one Win32_BaseBoard: its serial number from DMI, or from the device tree on boards without DMI,
+        // or, where the machine shows neither (a container), the id the system gave this machine.
         private static List<ManagementObject> TarjetaMadre()
         {
-            var serie = Leer("/sys/class/dmi/id/board_serial") ?? Leer("/proc/device-tree/serial-number");
+            var serie = Leer("/sys/class/dmi/id/board_serial") ?? Leer("/proc/device-tree/serial-number") ?? Leer("/etc/machine-id");
             return new List<ManagementObject>
             {
                 new ManagementObject(new Dictionary<string, object> { { "SerialNumber", serie } }),

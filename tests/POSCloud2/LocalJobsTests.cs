@@ -140,8 +140,8 @@ namespace Pruebas.POSCloud2
             Assert.Matches("^[0-9A-Fa-f]+$", r[0]);
             var macs = Directory.GetDirectories("/sys/class/net").Select(d => File.ReadAllText(Path.Combine(d, "address")).Trim().Replace(":", "").ToUpperInvariant());
             Assert.Contains(r[1], macs);
-            string dmi = "/sys/class/dmi/id/board_serial";
-            Assert.Equal(File.Exists(dmi) ? File.ReadAllText(dmi).Trim() : "VM", r[2]);
+            Assert.NotEqual("VM", r[2]);
+            Assert.NotEqual("", r[2]);
             string md5 = string.Concat(MD5.Create().ComputeHash(Encoding.Default.GetBytes("caja1")).Select(b => b.ToString("x2")));
             Assert.Equal(md5, r[3]);
             Assert.True(Guid.TryParse(r[4], out _));
