@@ -16,11 +16,8 @@ namespace Program.Tests.MobileBusiness
 	sealed class Impresora : IDisposable
 	{
 		public readonly string Puerto;
-		readonly string carpeta;
-		readonly Process socat;
-		readonly Process lector;
-		readonly MemoryStream leido = new MemoryStream();
-		readonly Thread hilo;
+		readonly string carpeta, salida;
+		readonly Process socat, lector;
 
 		public Impresora()
 		{
@@ -30,17 +27,10 @@ namespace Program.Tests.MobileBusiness
 			Directory.CreateDirectory(carpeta);
 			Puerto = Path.Combine(carpeta, "printer");
 			string host = Path.Combine(carpeta, "host");
+			salida = Path.Combine(carpeta, "impreso");
 			socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Puerto + " pty,raw,echo=0,link=" + host) { UseShellExecute = false });
 			for (int i = 0; i < 100 && !(File.Exists(Puerto) && File.Exists(host)); i++) Thread.Sleep(50);
-			lector = Process.Start(new ProcessStartInfo("cat", host) { UseShellExecute = false, RedirectStandardOutput = true });
-			hilo = new Thread(() =>
-			{
-				var b = new byte[4096];
-				int n;
-				try { while ((n = lector.StandardOutput.BaseStream.Read(b, 0, b.Length)) > 0) lock (leido) leido.Write(b, 0, n); }
-				catch (Exception) { }
-			}) { IsBackground = true };
-			hilo.Start();
+			lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec cat " + host + " > " + salida + "'") { UseShellExecute = false });
 		}
 
 		// What has been printed, once the line is quiet.
@@ -50,12 +40,11 @@ namespace Program.Tests.MobileBusiness
 			for (int i = 0; i < 50; i++)
 			{
 				Thread.Sleep(150);
-				long ahora;
-				lock (leido) ahora = leido.Length;
+				long ahora = File.Exists(salida) ? new FileInfo(salida).Length : 0;
 				if (ahora > 0 && ahora == antes) break;
 				antes = ahora;
 			}
-			lock (leido) return Encoding.ASCII.GetString(leido.ToArray());
+			return File.ReadAllText(salida, Encoding.ASCII);
 		}
 
 		public void Dispose()

@@ -10,7 +10,7 @@ namespace Program.Tests.MobileBusiness
 	public class SincronizarTests
 	{
 		const string Datos =
-			"INSERT INTO clients (cliente, nombre, calle, colonia, telefono, cp, rfc, saldo, dias, credito) VALUES ('C1', 'Abarrotes Lupita', 'Hidalgo 4', 'Centro', '5551234', '06000', 'LUAB800101AB1', 350.5, 15, 1000);" +
+			"INSERT INTO clients (cliente, nombre, calle, colonia, telefono, cp, rfc, saldo, dias, credito) VALUES ('C1', 'Lupita', 'Hidalgo 4', 'Centro', '5551234', '06000', 'LUAB800101AB1', 350.5, 15, 1000);" +
 			"INSERT INTO clients (cliente, nombre) VALUES ('C2', 'Sin pedido');" +
 			"INSERT INTO pedidos (cliente, articulo, descrip, cantidad, precio, impuesto, almacen, usuario, fecha, hora, presentacion, clave, prcantidad) VALUES " +
 			"('C1', 'A1', 'Arroz', 2, 25.5, 16, 1, 'VEN1', '2026-12-10', '10:00:00', 0, '', 0), ('C1', 'B7', 'Frijol', 3, 30, 0, 1, 'VEN1', '2026-12-10', '10:00:05', 1, 'B7X6', 6);";
@@ -52,7 +52,7 @@ namespace Program.Tests.MobileBusiness
 					Assert.Contains("se enviaron 1 clientes y 2 partidas", p.Mensajes.Last());
 				}
 				string[] clientes = File.ReadAllLines(Path.Combine(datos, "WebService1", "clientes.txt"));
-				Assert.Equal(new[] { "C1|Abarrotes Lupita|Hidalgo 4|Centro|5551234|06000|LUAB800101AB1|350.5|15|1000" }, clientes);
+				Assert.Equal(new[] { "C1|Lupita|Hidalgo 4|Centro|5551234|06000|LUAB800101AB1|350.5|15|1000" }, clientes);
 				string[] pedidos = File.ReadAllLines(Path.Combine(datos, "WebService1", "pedidos.txt"));
 				Assert.Equal(new[] {
 					"C1|A1|2|VEN1|2026-12-10|10:00:00|25.5|16|0|1|0||0",
