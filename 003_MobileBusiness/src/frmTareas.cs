@@ -6,9 +6,8 @@ using System.Data.SQLite;
 namespace MobileBusiness
 {
 	/// <summary>
-	/// Menú principal: desde aquí se abre cada una de las tareas del vendedor.
-	/// Es parcial para que otra tarea (por ejemplo la sincronización) agregue su opción
-	/// en su propio archivo implementando agregaOpciones().
+	/// Menú principal: desde aquí se abre cada una de las tareas del vendedor
+	/// (la sincronización está en frmTareasSincronizar.cs).
 	/// </summary>
 	public partial class frmTareas : System.Windows.Forms.Form
 	{
@@ -24,6 +23,7 @@ namespace MobileBusiness
 		public System.Windows.Forms.MenuItem mnuClientes;
 		public System.Windows.Forms.MenuItem mnuCobranza;
 		public System.Windows.Forms.MenuItem mnuPrecios;
+		public System.Windows.Forms.MenuItem mnuSincronizar;
 		private System.Windows.Forms.MenuItem menuItem2;
 		public System.Windows.Forms.MenuItem mnuSalir;
 		private System.Windows.Forms.Label lblTitulo;
@@ -50,20 +50,6 @@ namespace MobileBusiness
 			this.usuario = usuario;
 			ConnectionString = "Data Source=" + this.databaseName + ";New=False;Version=3;Compress=True;Synchronous=Off";
 			lblUsuario.Text = "Usuario: " + usuario;
-			agregaOpciones();
-		}
-
-		/// <summary>
-		/// Opciones del menú que agregan otros archivos de la clase (antes de Salir).
-		/// </summary>
-		partial void agregaOpciones();
-
-		/// <summary>
-		/// Agrega una opción al menú de tareas, antes de la línea que separa Salir.
-		/// </summary>
-		public void agregaOpcion(MenuItem opcion)
-		{
-			mnuTareas.MenuItems.Add(mnuTareas.MenuItems.IndexOf(menuItem2), opcion);
 		}
 
 		#endregion
@@ -133,6 +119,7 @@ namespace MobileBusiness
 			this.mnuClientes = new System.Windows.Forms.MenuItem();
 			this.mnuCobranza = new System.Windows.Forms.MenuItem();
 			this.mnuPrecios = new System.Windows.Forms.MenuItem();
+			this.mnuSincronizar = new System.Windows.Forms.MenuItem();
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
 			this.mnuSalir = new System.Windows.Forms.MenuItem();
 			this.lblTitulo = new System.Windows.Forms.Label();
@@ -153,6 +140,7 @@ namespace MobileBusiness
 			this.mnuTareas.MenuItems.Add(this.mnuClientes);
 			this.mnuTareas.MenuItems.Add(this.mnuCobranza);
 			this.mnuTareas.MenuItems.Add(this.mnuPrecios);
+			this.mnuTareas.MenuItems.Add(this.mnuSincronizar);
 			this.mnuTareas.MenuItems.Add(this.menuItem2);
 			this.mnuTareas.MenuItems.Add(this.mnuSalir);
 			this.mnuTareas.Text = "Tareas";
@@ -195,6 +183,11 @@ namespace MobileBusiness
 			// 
 			this.mnuPrecios.Text = "Precios";
 			this.mnuPrecios.Click += new System.EventHandler(this.mnuPrecios_Click);
+			// 
+			// mnuSincronizar
+			// 
+			this.mnuSincronizar.Text = "Sincronizar";
+			this.mnuSincronizar.Click += new System.EventHandler(this.mnuSincronizar_Click);
 			// 
 			// menuItem2
 			// 

@@ -9,16 +9,6 @@ namespace MobileBusiness
 	/// </summary>
 	public partial class frmTareas
 	{
-		public System.Windows.Forms.MenuItem mnuSincronizar;
-
-		partial void agregaOpciones()
-		{
-			this.mnuSincronizar = new System.Windows.Forms.MenuItem();
-			this.mnuSincronizar.Text = "Sincronizar";
-			this.mnuSincronizar.Click += new System.EventHandler(this.mnuSincronizar_Click);
-			agregaOpcion(this.mnuSincronizar);
-		}
-
 		/// <summary>
 		/// Prueba la conexión con el servidor y le envía los clientes de los pedidos y cada partida de los pedidos
 		/// </summary>
