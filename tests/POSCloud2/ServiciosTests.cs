@@ -31,7 +31,7 @@ namespace Pruebas.POSCloud2
             // Another part's tests may hold the ports for a while: try again for up to two minutes.
             for (int intento = 1; ; intento++)
             {
-                host = Mono(Ruta("stubs/Servicios/bin/Debug/net48/Servicios.exe"), Trabajo, Datos);
+                host = Pruebas.POSCloud2.Ejemplo.Iniciar(Path.Combine(Pruebas.POSCloud2.Ejemplo.Raiz(), "stubs/Servicios/bin/Debug/net48/Servicios.exe"), Trabajo, Datos);
                 string linea;
                 while ((linea = host.StandardOutput.ReadLine()) != "listo" && linea != null) { }
                 if (linea != null) break;
@@ -41,33 +41,10 @@ namespace Pruebas.POSCloud2
             }
         }
 
-        static string Ruta(string relativa)
-        {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            return Path.Combine(d, relativa);
-        }
-
-        static Process Mono(string exe, string carpeta, params string[] args)
-        {
-            var p = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args.Select(a => "\"" + a.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"")))
-            {
-                WorkingDirectory = carpeta, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
-                StandardOutputEncoding = Encoding.UTF8
-            };
-            return Process.Start(p);
-        }
-
         // What the example prints for each call (calls separated by "--"), one line each.
         public string[] Ejemplo(params string[] llamadas)
         {
-            using (Process p = Mono(Ruta("examples/norvoTec/bin/Debug/net48/norvoTecEjemplo.exe"), Trabajo, llamadas))
-            {
-                string salida = p.StandardOutput.ReadToEnd();
-                p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                return (salida.EndsWith("\n") ? salida.Remove(salida.Length - 1) : salida).Split('\n');
-            }
+            return Pruebas.POSCloud2.Ejemplo.Lineas(Trabajo, llamadas);
         }
 
         public void Dispose()
