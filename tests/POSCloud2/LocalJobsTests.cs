@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Program.Tests.Proyecto1;
 using Xunit;
 
 namespace Pruebas.POSCloud2
@@ -177,15 +178,23 @@ namespace Pruebas.POSCloud2
             Assert.Equal("\n", Ejemplo.Correr(carpeta, "verificaLicencia", "otra", "ABC-123"));
         }
 
+        // The rows of a CSV go into prodsDelSitio of the SQL Server stand-in named in connection.seg; a wrong
+        // password gets the server's login error.
         [Fact]
-        public void GuardaEnBaseDeDatos_SinServidorDevuelveElErrorDeConexion()
+        public void GuardaEnBaseDeDatos_InsertaLasFilasEnProdsDelSitio()
         {
-            // localPath + "\\connection.seg" with no setUrl: the file "\connection.seg" of the working folder.
-            File.WriteAllText(Path.Combine(carpeta, "\\connection.seg"), "127.0.0.1\n" + PuertoLibre() + "\nventas\nsa\nclave\n0\n");
-            File.WriteAllText(Path.Combine(carpeta, "prods.csv"), "articulo,descripcion,precio,impuesto\nA1,Refresco,12.5,16\n");
-            string salida = Ejemplo.Correr(carpeta, "guardaEnBaseDeDatos", "prods.csv");
-            Assert.NotEqual("Ok.\n", salida);
-            Assert.Contains("Connect", salida);
+            int puerto = PuertoLibre();
+            using (var sql = new ServidorSql(puerto, "ventas", "001_POSCloud2/prodsDelSitio.sql"))
+            {
+                // localPath + "\\connection.seg" with no setUrl: the file "\connection.seg" of the working folder.
+                string seg = Path.Combine(carpeta, "\\connection.seg"), inicio = "127.0.0.1\n" + puerto + "\nventas\n" + ServidorSql.Usuario + "\n";
+                File.WriteAllText(seg, inicio + ServidorSql.Password + "\n0\n");
+                File.WriteAllText(Path.Combine(carpeta, "prods.csv"), "articulo,descripcion,precio,impuesto\nA1,Refresco,12.5,16\nA2,Pan dulce,8,0\nA3,Café,19.95,16\n");
+                Assert.Equal("Ok.\n", Ejemplo.Correr(carpeta, "guardaEnBaseDeDatos", "prods.csv"));
+                Assert.Equal(new[] { "A1|Refresco|12.5|16", "A2|Pan dulce|8|0", "A3|Café|19.95|16" }, sql.Consulta("select * from prodsDelSitio"));
+                File.WriteAllText(seg, inicio + "otra\n0\n");
+                Assert.StartsWith("Login failed for user 'sa'.", Ejemplo.Correr(carpeta, "guardaEnBaseDeDatos", "prods.csv"));
+            }
         }
     }
 }

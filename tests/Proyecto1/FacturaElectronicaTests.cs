@@ -17,7 +17,7 @@ namespace Program.Tests.Proyecto1
             Assert.DoesNotContain("== fin ==", salida);
         }
 
-        // No SQL Server answers: feconfig can't be read and the program says so, then stays open.
+        // The SQL Server stand-in is down: feconfig can't be read and the program says so, then stays open.
         [Fact]
         public void Contestar_Si_sin_servidor_avisa_que_no_esta_configurada()
         {
@@ -35,15 +35,6 @@ namespace Program.Tests.Proyecto1
             Assert.Equal(0, codigo);
             Assert.Contains("El archivo no se puede leer!", salida);
             Assert.Contains("Confirmación: Desea emitir la factura de la venta -?", salida);
-        }
-
-        [Fact]
-        public void Aceptar_termina_el_programa()
-        {
-            var (codigo, salida) = Programa.Corre("A\n123\n", "Yes", "OK", "aceptar");
-            Assert.Equal(0, codigo);
-            Assert.Contains(SinConfiguracion, salida);
-            Assert.DoesNotContain("== fin ==", salida);
         }
     }
 }

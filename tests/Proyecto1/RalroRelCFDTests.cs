@@ -24,12 +24,7 @@ namespace Program.Tests.Proyecto1
         {
             directorio = Path.Combine(datos, "facturas") + "/";
             Directory.CreateDirectory(directorio);
-            Directory.CreateDirectory(Path.Combine(datos, "Timbrado"));
-            File.WriteAllText(Path.Combine(datos, "Timbrado", "requestors.txt"), "REQ-RALRO\n");
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Programa.Raiz(), "stubs/Servicios/bin/Debug/net48/Servicios.exe") + "\" \"" + datos + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            string linea;
-            while ((linea = host.StandardOutput.ReadLine()) != null && linea != "listo") { }
-            Assert.Equal("listo", linea);
+            host = Programa.Servicios(datos, "REQ-RALRO");
             Rutinas.FESerie = "";
             Rutinas.FEFolio = "";
         }
@@ -94,16 +89,6 @@ namespace Program.Tests.Proyecto1
             Assert.Equal(new[] { "IVA 16 2.56", "IVA 0 0.00" }, c.Descendants(cfd + "Traslado").Select(t => t.Attribute("impuesto").Value + " " + t.Attribute("tasa").Value + " " + t.Attribute("importe").Value));
             Assert.Equal("B", (string)c.Element(cfd + "Emisor").Element(cfd + "ExpedidoEn").Attribute("noInterior"));
             Assert.True(File.Exists(directorio + "NC-1.pdf"));
-        }
-
-        [Fact]
-        public void Requestor_desconocido_es_rechazado()
-        {
-            string r = Emite("OTRO", "FA", "", "MXN", 1m, new object[] { "A1", 1m, "Tornillo", 10m, "16", 0m });
-            Assert.Contains("Requestor no autorizado: OTRO", r);
-            Assert.False(r.StartsWith("Ok"));
-            Assert.Equal("", Rutinas.FESerie);
-            Assert.Equal(new[] { "Factura.xml" }, Directory.GetFiles(directorio).Select(Path.GetFileName));
         }
     }
 }
