@@ -158,7 +158,7 @@ namespace Comandera_Pocket
                         switch (i)
                         {
                             case 0:
-                                cmdOp11.Text = dr[campo].ToString().Substring(9, dr[campo].ToString().Length - 9);
+                                cmdOp11.Text = dr[campo].ToString();
                                 cmdOp11.Visible = true;
                                 break;
                             case 1:

@@ -151,6 +151,7 @@ namespace Program.Tests.CapturaDePedidos
                 Assert.True(c.IsDisposed);
                 var comp = Abierta<frmComponente>();
                 Assert.Equal(new[] { "Término", "Guarnición" }, new[] { comp.Controls["button10"].Text, comp.Controls["button11"].Text });
+                Assert.Equal("Término rojo", Control<Button>(comp, "cmdOp11").Text);
                 Assert.True(Control<Button>(comp, "cmdOp22").Visible);
                 Assert.False(Control<Button>(comp, "cmdOp23").Visible);
                 Assert.Empty(k.Mensajes);
