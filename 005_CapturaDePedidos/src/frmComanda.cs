@@ -16,6 +16,7 @@ namespace Comandera_Pocket
         private System.Windows.Forms.ListBox lstMenu;
         private System.Windows.Forms.ListBox lstComanda;
         private System.Windows.Forms.Button cmdAgregar;
+        private System.Windows.Forms.Button cmdOrden;
 
         public frmComanda()
         {
@@ -120,11 +121,18 @@ namespace Comandera_Pocket
             }
         }
 
+        private void cmdOrden_Click(object sender, EventArgs e)
+        {
+            frmOrden frmO = new frmOrden();
+            frmO.Show();
+        }
+
         private void InitializeComponent()
         {
             this.lstMenu = new System.Windows.Forms.ListBox();
             this.lstComanda = new System.Windows.Forms.ListBox();
             this.cmdAgregar = new System.Windows.Forms.Button();
+            this.cmdOrden = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lstMenu
@@ -141,6 +149,14 @@ namespace Comandera_Pocket
             this.cmdAgregar.Text = "Agregar";
             this.cmdAgregar.Click += new System.EventHandler(this.cmdAgregar_Click);
             // 
+            // cmdOrden
+            // 
+            this.cmdOrden.Location = new System.Drawing.Point(161, 113);
+            this.cmdOrden.Name = "cmdOrden";
+            this.cmdOrden.Size = new System.Drawing.Size(76, 26);
+            this.cmdOrden.Text = "Orden";
+            this.cmdOrden.Click += new System.EventHandler(this.cmdOrden_Click);
+            // 
             // lstComanda
             // 
             this.lstComanda.Location = new System.Drawing.Point(3, 143);
@@ -152,6 +168,7 @@ namespace Comandera_Pocket
             this.ClientSize = new System.Drawing.Size(240, 268);
             this.Controls.Add(this.lstComanda);
             this.Controls.Add(this.cmdAgregar);
+            this.Controls.Add(this.cmdOrden);
             this.Controls.Add(this.lstMenu);
             this.Name = "frmComanda";
             this.Load += new System.EventHandler(this.frmComanda_Load);

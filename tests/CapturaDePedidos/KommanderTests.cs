@@ -184,6 +184,40 @@ namespace Program.Tests.CapturaDePedidos
             }
         }
 
+        static void Guardar(frmComponente comp) => Control<MainMenu>(comp, "mainMenu1").MenuItems[0].MenuItems[0].PerformClick();
+
+        // An ordered dish's components changed from the table's order (frmOrden): frmCambiar shows what is saved, then back to the order.
+        [Fact]
+        public void Orden_CambiarComponentes()
+        {
+            using (var k = new Kommander())
+            {
+                k.Configurada();
+                Elige(Comanda(k, "1"), "lstMenu", "Arrachera");
+                Clic(Abierta<frmComanda>(), "cmdAgregar");
+                k.Espera(200);
+                Clic(Abierta<frmComponente>(), "cmdOp12");
+                Guardar(Abierta<frmComponente>());
+                k.Espera(200);
+                Clic(Abierta<frmComanda>(), "cmdOrden");
+                k.Espera(100);
+                Elige(Abierta<frmOrden>(), "lstOrden", "1 Arrachera");
+                Clic(Abierta<frmOrden>(), "cmdCambiar");
+                k.Espera(200);
+                Assert.False(frmComanda.compoIni);
+                Clic(Abierta<frmComponente>(), "cmdOp13");
+                Guardar(Abierta<frmComponente>());
+                k.Espera(200);
+                Assert.Equal(new[] { "1|Bien cocido" }, k.Filas("select id_comanda, seleccion from seleccioncomensal"));
+                Assert.Equal("Término: Bien cocido", Control<ListBox>(Abierta<frmCambiar>(), "lstComponentes").Items[0]);
+                Clic(Abierta<frmCambiar>(), "cmdOrden");
+                k.Espera(100);
+                Assert.Null(Abierta<frmCambiar>());
+                Assert.Equal("1 Arrachera", Control<ListBox>(Abierta<frmOrden>(), "lstOrden").Items[0]);
+                Assert.Empty(k.Mensajes);
+            }
+        }
+
         // With two components both choices and both notes are needed: without the notes nothing is saved.
         [Fact]
         public void Componentes_DosSinNotasNoSeGuardan()
