@@ -29,9 +29,11 @@ namespace norvoTecEjemplo
             foreach (string a in args.Concat(new[] { "--" }))
             {
                 if (a != "--") { llamada.Add(a); continue; }
-                if (llamada.Count > 0 && !Llamar(pos, llamada[0], llamada.Skip(1).ToArray())) return 1;
+                if (llamada.Count > 0 && !Llamar(pos, llamada[0], llamada.Skip(1).ToArray())) Environment.Exit(1);
                 llamada.Clear();
             }
+            // Ends here: returning from Main, Mono may wait many seconds for a thread-pool worker of the web-service calls.
+            Environment.Exit(0);
             return 0;
         }
 
