@@ -58,44 +58,44 @@ namespace MobileBusiness
 
 		private void mnuPedidos_Click(object sender, System.EventArgs e)
 		{
-			frmPedidos frm = new frmPedidos(databaseName, usuario);
-			frm.ShowDialog();
+			using (frmPedidos frm = new frmPedidos(databaseName, usuario))
+				frm.ShowDialog();
 		}
 
 		private void mnuDevoluciones_Click(object sender, System.EventArgs e)
 		{
-			frmDevoluciones frm = new frmDevoluciones(this);
-			frm.ShowDialog();
+			using (frmDevoluciones frm = new frmDevoluciones(this))
+				frm.ShowDialog();
 		}
 
 		private void mnuInventario_Click(object sender, System.EventArgs e)
 		{
-			frmInventario frm = new frmInventario(this);
-			frm.ShowDialog();
+			using (frmInventario frm = new frmInventario(this))
+				frm.ShowDialog();
 		}
 
 		private void mnuReportes_Click(object sender, System.EventArgs e)
 		{
-			frmReportes frm = new frmReportes(this);
-			frm.ShowDialog();
+			using (frmReportes frm = new frmReportes(this))
+				frm.ShowDialog();
 		}
 
 		private void mnuClientes_Click(object sender, System.EventArgs e)
 		{
-			frmBuscaClientes frm = new frmBuscaClientes(this, false);
-			frm.ShowDialog();
+			using (frmBuscaClientes frm = new frmBuscaClientes(this, false))
+				frm.ShowDialog();
 		}
 
 		private void mnuCobranza_Click(object sender, System.EventArgs e)
 		{
-			frmBuscaClientes frm = new frmBuscaClientes(this, true);
-			frm.ShowDialog();
+			using (frmBuscaClientes frm = new frmBuscaClientes(this, true))
+				frm.ShowDialog();
 		}
 
 		private void mnuPrecios_Click(object sender, System.EventArgs e)
 		{
-			frmBuscaProducto frm = new frmBuscaProducto(this);
-			frm.ShowDialog();
+			using (frmBuscaProducto frm = new frmBuscaProducto(this))
+				frm.ShowDialog();
 		}
 
 		private void mnuSalir_Click(object sender, System.EventArgs e)
