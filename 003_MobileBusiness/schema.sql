@@ -84,7 +84,8 @@ CREATE TABLE pedidos (
 	donativo NUMERIC NOT NULL DEFAULT 0,
 	presentacion NUMERIC NOT NULL DEFAULT 0,
 	clave TEXT NOT NULL DEFAULT '',
-	prcantidad NUMERIC NOT NULL DEFAULT 0
+	prcantidad NUMERIC NOT NULL DEFAULT 0,
+	enviado NUMERIC NOT NULL DEFAULT 0 -- 1: Sincronizar ya la envió y el servidor la aceptó
 );
 
 CREATE TABLE credito (

@@ -6,11 +6,12 @@ namespace MobileBusiness
 {
 	/// <summary>
 	/// Opción Sincronizar del menú de tareas: envía los pedidos pendientes al servidor por WebService1.
+	/// Cada partida que el servidor acepta queda marcada (pedidos.enviado = 1) y no se vuelve a enviar.
 	/// </summary>
 	public partial class frmTareas
 	{
 		/// <summary>
-		/// Prueba la conexión con el servidor y le envía los clientes de los pedidos y cada partida de los pedidos
+		/// Prueba la conexión con el servidor y le envía las partidas de pedidos aún no enviadas y sus clientes
 		/// </summary>
 		private void mnuSincronizar_Click(object sender, System.EventArgs e)
 		{
@@ -37,7 +38,7 @@ namespace MobileBusiness
 					SQLite.Open();
 					SQLiteCommand mycommand = SQLite.CreateCommand();
 
-					mycommand.CommandText = "SELECT cliente, nombre, calle, colonia, telefono, cp, rfc, saldo, dias, credito FROM clients WHERE cliente IN (SELECT cliente FROM pedidos)";
+					mycommand.CommandText = "SELECT cliente, nombre, calle, colonia, telefono, cp, rfc, saldo, dias, credito FROM clients WHERE cliente IN (SELECT cliente FROM pedidos WHERE enviado = 0)";
 					SQLiteDataReader reader = mycommand.ExecuteReader();
 					while (reader.Read())
 					{
@@ -48,14 +49,19 @@ namespace MobileBusiness
 					}
 					reader.Close();
 
-					mycommand.CommandText = "SELECT cliente, articulo, cantidad, usuario, fecha, hora, precio, impuesto, donativo, almacen, prcantidad, clave, presentacion FROM pedidos";
+					mycommand.CommandText = "SELECT cliente, articulo, cantidad, usuario, fecha, hora, precio, impuesto, donativo, almacen, prcantidad, clave, presentacion, rowid FROM pedidos WHERE enviado = 0";
 					reader = mycommand.ExecuteReader();
+					SQLiteCommand enviado = SQLite.CreateCommand();
+					enviado.CommandText = "UPDATE pedidos SET enviado = 1 WHERE rowid = @rowid";
+					enviado.Parameters.AddWithValue("@rowid", 0L);
 					while (reader.Read())
 					{
 						ws.enviaPedidos(reader.GetValue(0).ToString(), reader.GetValue(1).ToString(), Convert.ToDecimal(reader.GetValue(2)),
 							reader.GetValue(3).ToString(), reader.GetValue(4).ToString(), reader.GetValue(5).ToString(),
 							Convert.ToDecimal(reader.GetValue(6)), Convert.ToDecimal(reader.GetValue(7)), Convert.ToDecimal(reader.GetValue(8)),
 							Convert.ToInt32(reader.GetValue(9)), Convert.ToInt32(reader.GetValue(10)), reader.GetValue(11).ToString(), Convert.ToInt32(reader.GetValue(12)));
+						enviado.Parameters[0].Value = reader.GetValue(13);
+						enviado.ExecuteNonQuery();
 						partidas++;
 					}
 					reader.Close();

@@ -50,13 +50,20 @@ namespace Program.Tests.MobileBusiness
 				{
 					p.Menu(p.Tareas.mnuSincronizar);
 					Assert.Contains("se enviaron 1 clientes y 2 partidas", p.Mensajes.Last());
+					// What the server accepted is not sent again; a new line goes alone, with its client.
+					p.Menu(p.Tareas.mnuSincronizar);
+					Assert.Contains("se enviaron 0 clientes y 0 partidas", p.Mensajes.Last());
+					p.Ejecuta("INSERT INTO pedidos (cliente, articulo, cantidad) VALUES ('C2', 'A1', 1);");
+					p.Menu(p.Tareas.mnuSincronizar);
+					Assert.Contains("se enviaron 1 clientes y 1 partidas", p.Mensajes.Last());
 				}
 				string[] clientes = File.ReadAllLines(Path.Combine(datos, "WebService1", "clientes.txt"));
-				Assert.Equal(new[] { "C1|Lupita|Hidalgo 4|Centro|5551234|06000|LUAB800101AB1|350.5|15|1000" }, clientes);
+				Assert.Equal(new[] { "C1|Lupita|Hidalgo 4|Centro|5551234|06000|LUAB800101AB1|350.5|15|1000", "C2|Sin pedido||||||0|0|0" }, clientes);
 				string[] pedidos = File.ReadAllLines(Path.Combine(datos, "WebService1", "pedidos.txt"));
 				Assert.Equal(new[] {
 					"C1|A1|2|VEN1|2026-12-10|10:00:00|25.5|16|0|1|0||0",
-					"C1|B7|3|VEN1|2026-12-10|10:00:05|30|0|0|1|6|B7X6|1" }, pedidos);
+					"C1|B7|3|VEN1|2026-12-10|10:00:05|30|0|0|1|6|B7X6|1",
+					"C2|A1|1||||0|0|0|0|0||0" }, pedidos);
 			}
 			finally
 			{
