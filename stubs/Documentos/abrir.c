@@ -10,27 +10,31 @@
 #include <sys/stat.h>
 #include <unistd.h>
 
-static int (*real_access)(const char *, int) = 0;
+static int acceso(const char *ruta, int modo)
+{
+    static int (*real_access)(const char *, int) = 0;
+    if (!real_access)
+        real_access = (int (*)(const char *, int))dlsym(RTLD_NEXT, "access");
+    return real_access(ruta, modo);
+}
 
 static int documento(const char *ruta)
 {
     struct stat s;
-    return stat(ruta, &s) == 0 && S_ISREG(s.st_mode) && real_access(ruta, X_OK) != 0;
+    return stat(ruta, &s) == 0 && S_ISREG(s.st_mode) && acceso(ruta, X_OK) != 0;
 }
 
 int access(const char *ruta, int modo)
 {
-    if (!real_access)
-        real_access = (int (*)(const char *, int))dlsym(RTLD_NEXT, "access");
     if (modo == X_OK && documento(ruta))
         return 0;
-    return real_access(ruta, modo);
+    return acceso(ruta, modo);
 }
 
 int execve(const char *ruta, char *const argv[], char *const envp[])
 {
     int (*real_execve)(const char *, char *const[], char *const[]) = dlsym(RTLD_NEXT, "execve");
-    if (access(ruta, F_OK) == 0 && documento(ruta))
+    if (documento(ruta))
     {
         char *const abrir[] = { "xdg-open", (char *)ruta, 0 };
         int nulo = open("/dev/null", O_RDWR);

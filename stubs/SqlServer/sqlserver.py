@@ -76,6 +76,10 @@ def parte(texto, separador=','):  # splits at the separators outside parentheses
     return partes + [actual] if actual.strip() or partes else partes
 
 
+def trozos(texto, literales, separador=','):  # the parts of a hidden text, each with its literals back
+    return [muestra(s, literales) for s in parte(texto, separador) if s.strip()]
+
+
 def cierre(texto, i):  # the index of the parenthesis that closes the one at i
     nivel = 0
     for j in range(i, len(texto)):
@@ -119,7 +123,7 @@ def traduce(base, sql):
             if not m:
                 break
             fin = cierre(texto, m.end() - 1)
-            argumentos = [muestra(a, literales) for a in parte(texto[m.end():fin])]
+            argumentos = trozos(texto[m.end():fin], literales)
             parametros, cuerpo = funciones[nombre]
             interior = traduce(base, sustituye(cuerpo, parametros.split(), argumentos))
             literales.append(interior)  # kept whole, already translated
@@ -145,10 +149,10 @@ def ejecuta(base, sql, valores=None):  # the result tokens of a batch (without i
         if not r:
             raise sqlite3.OperationalError('No se encontró el procedimiento almacenado ' + m.group(1))
         texto, literales = oculta(m.group(2))
-        return ejecuta(base, sustituye(r[1], r[0].split(), [muestra(a, literales) for a in parte(texto)]))
+        return ejecuta(base, sustituye(r[1], r[0].split(), trozos(texto, literales)))
     tokens, filas = b'', 0
     texto, literales = oculta(sql)
-    for sentencia in [muestra(s, literales) for s in parte(texto, ';') if s.strip()]:
+    for sentencia in trozos(texto, literales, ';'):
         cursor = base.execute(traduce(base, sentencia), valores or {})
         if cursor.description:
             datos, filas = resultado(cursor)
