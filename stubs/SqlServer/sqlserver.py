@@ -216,17 +216,17 @@ class Sesion(socketserver.BaseRequestHandler):
     def lee(self, n):
         b = b''
         while len(b) < n:
-            parte = self.request.recv(n - len(b))
-            if not parte:
+            recibido = self.request.recv(n - len(b))
+            if not recibido:
                 return b''
-            b += parte
+            b += recibido
         return b
 
     def envia(self, datos, tipo=0x04):
         tamano = self.tamano - 8
-        trozos = [datos[i:i + tamano] for i in range(0, len(datos), tamano)] or [b'']
-        for n, trozo in enumerate(trozos):
-            estado = 0x01 if n == len(trozos) - 1 else 0x00
+        paquetes = [datos[i:i + tamano] for i in range(0, len(datos), tamano)] or [b'']
+        for n, trozo in enumerate(paquetes):
+            estado = 0x01 if n == len(paquetes) - 1 else 0x00
             self.request.sendall(struct.pack('>BBHHBB', tipo, estado, len(trozo) + 8, 0, (n + 1) % 256, 0) + trozo)
 
     def handle(self):
